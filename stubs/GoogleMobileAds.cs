@@ -1,0 +1,33 @@
+// Stand-in for Google Mobile Ads: there is no ad network; a banner keeps its unit id and
+// position, counts its requests and shows whether it is on screen.
+using UnityEngine;
+
+namespace GoogleMobileAds.Api
+{
+    public enum AdPosition { Top }
+    public class AdSize { public static readonly AdSize Banner = new AdSize(); }
+    public class InterstitialAd { }
+
+    public class AdRequest
+    {
+        public class Builder { public AdRequest Build() => new AdRequest(); }
+    }
+
+    public class BannerView
+    {
+        public readonly string adUnitId;
+        public readonly AdPosition position;
+        public int requests;
+        public bool shown;
+
+        public BannerView(string adUnitId, AdSize size, AdPosition position)
+        {
+            this.adUnitId = adUnitId;
+            this.position = position;
+        }
+
+        public void LoadAd(AdRequest request) => requests++;
+        public void Show() { shown = true; Engine.Show("banner shown at " + position); }
+        public void Hide() { shown = false; Engine.Show("banner hidden"); }
+    }
+}
