@@ -20,7 +20,11 @@ public class UIControllerMenu : MonoBehaviour
     //Metodo para chamar Recordes
     public void buttonRecords()
     {
-      
+        // When not signed in, the button does nothing.
+        if (Social.localUser.authenticated == true)
+        {
+            Social.ShowLeaderboardUI();
+        }
     }
     
 }
