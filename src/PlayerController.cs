@@ -190,7 +190,7 @@ public class PlayerController : MonoBehaviour {
             yourScore.text = ""+cont;
             bestScore.text = ""+record;
 
-            Social.ReportScore(cont, "YOUR_LEADERBOARD_ID", (bool success) => {
+            Social.ReportScore(cont, GPGSIds.leaderboard_record, (bool success) => {
                
             });
             scoreGame.gameObject.SetActive(false);
@@ -216,7 +216,7 @@ public class PlayerController : MonoBehaviour {
 
             scoreGame.gameObject.SetActive(false);
 
-            Social.ReportScore(cont, "YOUR_LEADERBOARD_ID", (bool success) => {
+            Social.ReportScore(cont, GPGSIds.leaderboard_record, (bool success) => {
                
             });
       
@@ -242,7 +242,7 @@ public class PlayerController : MonoBehaviour {
 
             scoreGame.gameObject.SetActive(false);
 
-            Social.ReportScore(cont, "YOUR_LEADERBOARD_ID", (bool success) => {
+            Social.ReportScore(cont, GPGSIds.leaderboard_record, (bool success) => {
               
             });
 
