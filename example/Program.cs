@@ -51,7 +51,7 @@ public static class Program
         }
     }
 
-    static Touch Touch(TouchPhase phase, Vector2 position) => new Touch { phase = phase, position = position };
+    public static Touch Touch(TouchPhase phase, Vector2 position) => new Touch { phase = phase, position = position };
 
     /// <summary>The on-screen button whose handler is that name: every active object is sent the message.</summary>
     public static void Press(string handler)

@@ -15,7 +15,7 @@ namespace UnityEngine
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             var source = (GameObject)original;
-            var copy = new GameObject(source.name) { tag = source.tag, parent = source.parent };
+            var copy = new GameObject(source.name) { tag = source.tag };
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             foreach (var component in source.components)

@@ -18,8 +18,6 @@ public class LevelTests : GameTest
         foreach (var saucer in Engine.objects.Where(o => o.tag.StartsWith("disco"))) saucer.SetActive(saucers);
     }
 
-    static Touch Touch(TouchPhase phase, float x, float y) => new Touch { phase = phase, position = new Vector2(x, y) };
-
     [Fact]
     public void Score_counts_the_whole_seconds_survived()
     {
@@ -48,7 +46,7 @@ public class LevelTests : GameTest
     public void Tap_pushes_the_bird_right_with_its_sound_and_drag_moves_it_by_the_drag_over_1500()
     {
         StartLevel();
-        Program.Play(Touch(TouchPhase.Began, 100, 100), Touch(TouchPhase.Moved, 400, 250));
+        Program.Play(Program.Touch(TouchPhase.Began, new Vector2(100, 100)), Program.Touch(TouchPhase.Moved, new Vector2(400, 250)));
         Assert.Equal(new[] { "sound tap plays" }, Engine.shown.Skip(1));
         Assert.Equal(1.5f + 0.2f, bird.transform.position.x, 4);
         Assert.Equal(1f + 0.1f, bird.transform.position.y, 4);
@@ -112,7 +110,7 @@ public class LevelTests : GameTest
         Social.ShowLeaderboardUI();
         Assert.Equal("leaderboard " + GPGSIds.leaderboard_record + ": 2", Engine.shown.Last());
 
-        Program.Play(Touch(TouchPhase.Began, 100, 100));
+        Program.Play(Program.Touch(TouchPhase.Began, new Vector2(100, 100)));
         Engine.Run(1f);
         Assert.Equal(("null", "null"), (enemy.tag, Find("magnet").tag));
         Assert.DoesNotContain("sound tap plays", Engine.shown);
