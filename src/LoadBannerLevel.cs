@@ -36,4 +36,11 @@ public class LoadBannerLevel : MonoBehaviour {
 
         bannerView.Hide();
     }
+    /// <summary>
+    /// Releases this level's banner when the scene goes, as Start makes a new one each time.
+    /// </summary>
+    void OnDestroy()
+    {
+        bannerView.Destroy();
+    }
 }

@@ -51,5 +51,10 @@ public class LoadBannerMenu : MonoBehaviour {
         }
         SceneManager.LoadScene("Level1");//Muda a tela de Inicio para a tela selecionada
     }
+    // Each visit to the menu makes a new banner in Awake, so this one is released with the scene.
+    void OnDestroy()
+    {
+        bannerView.Destroy();
+    }
 
 }

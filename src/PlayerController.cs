@@ -47,6 +47,8 @@ public class PlayerController : MonoBehaviour {
         {
             
             yield return new WaitForSeconds(1);
+            // The bird may have died during the wait: the score stays as it was reported.
+            if (!grantCounter) break;
             cont++;
             textoPoints.text = "" + cont;
         }

@@ -11,8 +11,7 @@ public class UILanguage : MonoBehaviour {
 	public static string nameFacebook, captionFacebook, descriptionFacebook;
 
 	void Awake(){
-		// Compares enum names. For any other language the texts stay unset and are null on first
-		// run.
+		// Compares enum names. Any language other than Portuguese gets the English texts.
 		string x = Application.systemLanguage.ToString ();
 
 		if (x.CompareTo ("Portuguese") == 0) {
@@ -20,7 +19,7 @@ public class UILanguage : MonoBehaviour {
 			Debug.Log(x);
 			portugueseLanguage ();
 		}
-		if (x.CompareTo ("English") == 0) {
+		else {
 			englishLanguage ();
 		}
 	}

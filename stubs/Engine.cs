@@ -33,9 +33,10 @@ namespace UnityEngine
             Console.WriteLine(line);
         }
 
-        /// <summary>Destroys every object and builds the named scene (an empty one when none is registered).</summary>
+        /// <summary>Destroys every object, each sent OnDestroy, and builds the named scene (an empty one when none is registered).</summary>
         public static void Load(string scene)
         {
+            foreach (var o in objects.ToArray()) o.SendMessage("OnDestroy");
             objects.Clear();
             coroutines.Clear();
             touching.Clear();
@@ -79,6 +80,7 @@ namespace UnityEngine
             Input.queued.Clear();
             Input.NextFrame();
             Local.scores.Clear();
+            GoogleMobileAds.Api.BannerView.live = 0;
             Social.Active = new Local();
             PlayerPrefs.prefs = new Dictionary<string, int>();
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using GoogleMobileAds.Api;
 using GooglePlayGames;
 using UnityEngine;
 using Xunit;
@@ -133,6 +134,7 @@ public class LevelTests : GameTest
         Assert.True(PlayerController.birdLive);
         Assert.Equal("0", player.textoPoints.text);
         Assert.Equal(1, PlayerPrefs.GetInt("bestscore"));
+        Assert.Equal(1, BannerView.live);
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using GoogleMobileAds.Api;
 using GooglePlayGames;
 using UnityEngine;
 using Xunit;
@@ -26,6 +27,7 @@ public class MenuTests : GameTest
         Assert.NotEqual(Find("alien").activeSelf, Find("bird").activeSelf);
         Engine.Step();
         Assert.Equal("Level1", Engine.sceneName);
+        Assert.Equal(1, BannerView.live);
     }
 
     [Fact]
@@ -77,10 +79,12 @@ public class MenuTests : GameTest
 
     [Theory]
     [InlineData("en_US.UTF-8", "I%27m+playing+Bird+VS+Alien%2C+my+score%3A+7", "Developed+by+Melbevan+Games", "Help+the+bird")]
+    [InlineData("fr_FR.UTF-8", "I%27m+playing+Bird+VS+Alien%2C+my+score%3A+7", "Developed+by+Melbevan+Games", "Help+the+bird")]
     [InlineData("pt_BR.UTF-8", "Estou+jogando+Bird+VS+Alien%2C+minha+pontua%C3%A7%C3%A3o%3A+7", "Desenvolvido+por+Melbevan+Games", "Ajude+o+p%C3%A1ssaro")]
     public void Facebook_post_opens_the_feed_dialog_with_the_best_score_in_the_device_language(string language, string name, string caption, string description)
     {
         Environment.SetEnvironmentVariable("LANG", language);
+        UILanguage.nameFacebook = UILanguage.captionFacebook = UILanguage.descriptionFacebook = null;
         PlayerPrefs.SetInt("bestscore", 7);
         Engine.Load("Splash");
         Engine.Load("Menu");
