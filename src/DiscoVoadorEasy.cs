@@ -36,7 +36,7 @@ public class DiscoVoadorEasy : MonoBehaviour {
         // The copy runs its own Start, so it picks a new random height.
         if (coll.CompareTag("instanciaDestroiEasy")) 
         {
-            Rigidbody clone = Instantiate(gameObject, vetorAuxiliar,transform.rotation) as Rigidbody;  
+            Instantiate(gameObject, vetorAuxiliar, transform.rotation);
              Destroy(gameObject);
             
         }                

@@ -30,7 +30,7 @@ public class DiscoVoadorHard : MonoBehaviour {
     {
         if (coll.CompareTag("instanciaDestroiHard")) 
         {
-            Rigidbody clone = Instantiate(gameObject, vetorAuxiliar, transform.rotation) as Rigidbody;   
+            Instantiate(gameObject, vetorAuxiliar, transform.rotation);
              Destroy(gameObject);
         }                
     }

@@ -106,7 +106,6 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public class Rigidbody : Component { }
     public class Rigidbody2D : Component { public float gravityScale = 1; }
 
     /// <summary>A box of the given size around the object's position.</summary>
