@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class DiscoVoadorEasy : MonoBehaviour {
     int y;
-    Vector2 vetorAuxiliar, vetorAlterarPosY;
+    Vector2 posicaoInicial, vetorAlterarPosY;
      
 	// Use this for initialization
 	void Start () {
@@ -16,7 +16,7 @@ public class DiscoVoadorEasy : MonoBehaviour {
         vetorAlterarPosY = new Vector2(transform.position.x, y);
         transform.position = vetorAlterarPosY;
         // Spawn point, reused as the position of the replacement copy.
-        vetorAuxiliar = new Vector2(transform.position.x, transform.position.y);
+        posicaoInicial = new Vector2(transform.position.x, transform.position.y);
 	
 	}
 	
@@ -36,7 +36,7 @@ public class DiscoVoadorEasy : MonoBehaviour {
         // The copy runs its own Start, so it picks a new random height.
         if (coll.CompareTag("instanciaDestroiEasy")) 
         {
-            Instantiate(gameObject, vetorAuxiliar, transform.rotation);
+            Instantiate(gameObject, posicaoInicial, transform.rotation);
              Destroy(gameObject);
             
         }                

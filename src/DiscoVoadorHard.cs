@@ -5,14 +5,14 @@ using UnityEngine;
 /// </summary>
 public class DiscoVoadorHard : MonoBehaviour {
     int y;
-    Vector2 vetorAuxiliar, vetorAlterarPosY;
+    Vector2 posicaoInicial, vetorAlterarPosY;
      
 	// Use this for initialization
 	void Start () {
         y = (int)Random.RandomRange(-3.4f, 5.4f);
         vetorAlterarPosY = new Vector2(transform.position.x, y);
         transform.position = vetorAlterarPosY;
-        vetorAuxiliar = new Vector2(transform.position.x, transform.position.y);
+        posicaoInicial = new Vector2(transform.position.x, transform.position.y);
 	
 	}
 	
@@ -30,7 +30,7 @@ public class DiscoVoadorHard : MonoBehaviour {
     {
         if (coll.CompareTag("instanciaDestroiHard")) 
         {
-            Instantiate(gameObject, vetorAuxiliar, transform.rotation);
+            Instantiate(gameObject, posicaoInicial, transform.rotation);
              Destroy(gameObject);
         }                
     }
