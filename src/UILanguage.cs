@@ -12,11 +12,11 @@ public class UILanguage : MonoBehaviour {
 
 	void Awake(){
 		// Compares enum names. Any language other than Portuguese gets the English texts.
-		string x = Application.systemLanguage.ToString ();
+		string language = Application.systemLanguage.ToString ();
 
-		if (x.CompareTo ("Portuguese") == 0) {
+		if (language.CompareTo ("Portuguese") == 0) {
 
-			Debug.Log(x);
+			Debug.Log(language);
 			portugueseLanguage ();
 		}
 		else {
