@@ -148,13 +148,13 @@ public class PlayerController : MonoBehaviour {
         }
     }
 
-	void desviarInimigos(Vector2 vector2)
+	void desviarInimigos(Vector2 deslocamento)
 	{
 
         if (grantTouch) 
         {
           // A 300-pixel drag moves the bird 0.2 units.
-          transform.Translate(vector2.x / 1500f, vector2.y / 1500f, 0f);
+          transform.Translate(deslocamento.x / 1500f, deslocamento.y / 1500f, 0f);
         }
 		
 	} 
